@@ -1,0 +1,24 @@
+namespace Data.Navigate
+{
+    public static class Navigate
+    {
+        public static string ServiceDetail(string Slug)
+        {
+            // This is a relative path, while the links below start with a slash. It resolves
+            // against the current page's folder.
+            return "Service_Detail.aspx?slug=" + Slug;
+        }
+        public static string Home()
+        {
+            return "/Home.aspx";
+        }
+        public static string AboutUs()
+        {
+            return "/Static_AboutUs.aspx";
+        }
+        public static string Contact()
+        {
+            return "/Contact.aspx";
+        }
+    }
+}

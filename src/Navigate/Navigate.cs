@@ -4,9 +4,7 @@ namespace Data.Navigate
     {
         public static string ServiceDetail(string Slug)
         {
-            // This is a relative path, while the links below start with a slash. It resolves
-            // against the current page's folder.
-            return "Service_Detail.aspx?slug=" + Slug;
+            return "/Service_Detail.aspx?slug=" + Slug;
         }
         public static string Home()
         {

@@ -79,15 +79,15 @@ namespace Data
         }
         #endregion
         #region StaticPage
-        public static int InsertStaticPage(string Sllug, string Detail, string SeoTitle, string SeoDescription, string SeoKeyword)
+        public static int InsertStaticPage(string Slug, string Detail, string SeoTitle, string SeoDescription, string SeoKeyword)
         {
-            // Sllug is passed as the first procedure parameter, so the parameter name itself is
+            // Slug is passed as the first procedure parameter, so the parameter name itself is
             // never sent.
-            return Convert.ToInt32(SqlHelper.ExecuteScalar(ConnectString, "StaticPageInsert", Sllug, Detail, SeoTitle, SeoDescription, SeoKeyword));
+            return Convert.ToInt32(SqlHelper.ExecuteScalar(ConnectString, "StaticPageInsert", Slug, Detail, SeoTitle, SeoDescription, SeoKeyword));
         }
-        public static void UpdateStaticPage(int? StaticId, string Sllug, string Detail, string SeoTitle, string SeoDescription, string SeoKeyword)
+        public static void UpdateStaticPage(int? StaticId, string Slug, string Detail, string SeoTitle, string SeoDescription, string SeoKeyword)
         {
-            SqlHelper.ExecuteNonQuery(ConnectString, "StaticPageUpdate", StaticId, Sllug, Detail, SeoTitle, SeoDescription, SeoKeyword);
+            SqlHelper.ExecuteNonQuery(ConnectString, "StaticPageUpdate", StaticId, Slug, Detail, SeoTitle, SeoDescription, SeoKeyword);
         }
         public static void DeleteStaticPage(int? StaticId)
         {

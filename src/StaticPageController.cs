@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic;
 using System.Data;
 using System.Collections.Generic;
 namespace Data

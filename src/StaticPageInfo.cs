@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic;
 namespace Data
 {
 	public class StaticPageInfo 
